@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class ChangeMaterials : MonoBehaviour 
+{
+	public Material[] materials;
+
+	public Texture[] textures;
+	// Use this for initialization
+	void Start () 
+	{
+		// Edits shared material assets, so every renderer using them changes; bikeType 2 leaves
+		// whatever texture they already had.
+		if (SwipeSimpleCS.bikeType == 1) 
+		{
+			materials[0].mainTexture = textures[0];
+			materials[1].mainTexture = textures[0];
+			materials[2].mainTexture = textures[0];
+
+		}
+		else if (SwipeSimpleCS.bikeType == 3) 
+		{
+			materials[0].mainTexture = textures[1];
+			materials[1].mainTexture = textures[1];
+			materials[2].mainTexture = textures[1];
+		}
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	
+	}
+}
