@@ -1,6 +1,6 @@
 /*
  * Runs the vehicle selection screen. Awake stops the main camera's music when game sound is on and
- * sets the HomeButton and GoalSR flags. Start unlocks sprites by best score, and Escape returns to
+ * sets the home-page and GoalSR flags. Start unlocks sprites by best score, and Escape returns to
  * scene 0.
  */
 using UnityEngine;
@@ -20,7 +20,7 @@ public class CarLoading : MonoBehaviour
             GameObject.FindGameObjectWithTag("MainCamera").GetComponent<AudioSource>().Stop();
         }
 
-        HomeButton.isHomePage = true;
+        homebuttonscripts.isHomepage = true;
           GoalSR.isGoalShow = true;
     }
     void Start()

@@ -34,8 +34,7 @@ public class ChangeLeveCars : MonoBehaviour
 				if (!isChangeUI) {
 						if (LevCount > 0) {
 								// With LevCount = 5, buttons 0..3 get the first sprite of the pair
-								// and buttons 3 onward get the second, so button 3 is set twice
-								// and keeps the second sprite.
+								// and buttons 4 onward get the second.
 								for (int j = 0; j < LevCount - 1; j++) {
 									
 										if (SwipeSimpleCS.bikeType == 1) {
@@ -46,9 +45,7 @@ public class ChangeLeveCars : MonoBehaviour
 												AllLevels.allLevObjs [j].GetComponent <Button> ().image.sprite = carsUI [4];
 										}
 								}
-								// LevCount of 1 makes k start at -1, which throws
-								// IndexOutOfRangeException.
-								for (int k = LevCount - 2; k < AllLevels.allLevObjs.Length; k++) {
+								for (int k = LevCount - 1; k < AllLevels.allLevObjs.Length; k++) {
 										
 										if (SwipeSimpleCS.bikeType == 1) {
 												AllLevels.allLevObjs [k].GetComponent <Button> ().image.sprite = carsUI [1];

@@ -17,9 +17,7 @@ public class Destination : MonoBehaviour
 		{
 				if (isLevelComplete && !BlastSr.isLevelFailed) {
 						counter+=Time.deltaTime;
-						// levComObj is read here before the null check below, so a missing
-						// reference throws.
-						if(counter>3.2f && !levComObj.activeSelf)
+						if(counter>3.2f && (levComObj == null || !levComObj.activeSelf))
 						{
 								isLevelComplete = true;
 				
