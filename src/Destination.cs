@@ -25,9 +25,9 @@ public class Destination : MonoBehaviour
 										levComObj.SetActive (true);
 										AudioListener.pause = true;
 					
-										// Saves the next scene's build index, so progress is tied
-										// to the order of scenes in the build.
-										PlayerPrefs.SetInt ("LevNo", Application.loadedLevel + 1);
+										// Saves the next scene's build index unless a higher one
+										// is saved, so progress is tied to the order of scenes.
+										PlayerPrefs.SetInt ("LevNo", Mathf.Max (PlayerPrefs.GetInt ("LevNo"), Application.loadedLevel + 1));
 										ChangeLeveCars.isChangeUI = false;
 								}
 						}
@@ -37,10 +37,10 @@ public class Destination : MonoBehaviour
 		void OnTriggerEnter (Collider other)
 		{
 		print("in kenamatic state");		
-				if (!BlastSr.isLevelFailed) {
+				if (!BlastSr.isLevelFailed && other.gameObject.transform.parent != null) {
 						
-						// Only colliders that have a parent set the complete flag; the screen and
-						// save below run for any collider.
+						// Only colliders that have a parent set the complete flag, show the
+						// screen and save.
 						if (other.gameObject.transform.parent != null) {
 								isLevelComplete = true;
 						}
@@ -50,7 +50,7 @@ public class Destination : MonoBehaviour
 
 						} 
 			
-						PlayerPrefs.SetInt ("LevNo", Application.loadedLevel + 1);
+						PlayerPrefs.SetInt ("LevNo", Mathf.Max (PlayerPrefs.GetInt ("LevNo"), Application.loadedLevel + 1));
 						ChangeLeveCars.isChangeUI = false;
 				}		
 		}

@@ -147,19 +147,19 @@ public class MenuDragSR : MonoBehaviour
 						animator3.enabled = true;
 				} else { 
 		
-						// The front item loads scene 2 and records the bike type that
-						// ChangeMaterials and ChangeLeveCars read next scene.
+						// The front item, once its "BScore" is reached, loads scene 2 and records
+						// the bike type that ChangeMaterials and ChangeLeveCars read next scene.
 						if (gameObject.name == "CARRED") { 
 								LoadingScreen46.show (); 
 								SwipeSimpleCS.bikeType = 1;
 								Application.LoadLevel (2); 
 
-						} else if (gameObject.name == "CARBLUE") {
+						} else if (gameObject.name == "CARBLUE" && PlayerPrefs.GetFloat("BScore")>=200) {
 								LoadingScreen46.show (); 
 								SwipeSimpleCS.bikeType = 2;
 								Application.LoadLevel (2); 
 					
-						} else if (gameObject.name == "CARYELLOW") {
+						} else if (gameObject.name == "CARYELLOW" && PlayerPrefs.GetFloat("BScore")>=500) {
 								LoadingScreen46.show (); 
 								SwipeSimpleCS.bikeType = 3;
 								Application.LoadLevel (2);  

@@ -23,11 +23,11 @@ public class SpamVehicle : MonoBehaviour {
 		if(AI.Length>0 && playerObj!=null)
 		{
 			foreach (GameObject obj in AI) {
-				// A car that has dropped below y = 0 is moved to x = 50, 20 units ahead of the
+				// A car that has dropped below y = 0 is moved to x = 50, 21 units ahead of the
 				// player, so the next check can switch it off.
 				if(obj.transform.position.y<0f)
 				{
-					obj.transform.position=new Vector3(50f,obj.transform.position.y,playerObj.position.z+20f);
+					obj.transform.position=new Vector3(50f,obj.transform.position.y,playerObj.position.z+21f);
 				}
 				if(obj.transform.position.z>playerObj.position.z)
 				{

@@ -215,8 +215,7 @@ public class SwipeLevels : MonoBehaviour {
 
 	/// <summary>
 	/// CAR1 always opens scene 2. CARn for n ≥ 2 opens only when the saved "LevNo" is above n, and
-	/// then loads scene n + 1, except that CAR12 to CAR15 load 14 to 17, so scene 13 is skipped.
-	/// Any other case does nothing.
+	/// then loads scene n + 1. Any other case does nothing.
 	/// </summary>
 	public void LoadGame()
 	{
@@ -268,19 +267,19 @@ public class SwipeLevels : MonoBehaviour {
 		}else if(thirdChild.name=="CAR12" && PlayerPrefs.GetInt("LevNo")>12)
 		{
 			LoadingScreen46.show();
-			Application.LoadLevel (14);
+			Application.LoadLevel (13);
 		}else if(thirdChild.name=="CAR13" && PlayerPrefs.GetInt("LevNo")>13)
 		{
 			LoadingScreen46.show();
-			Application.LoadLevel (15);
+			Application.LoadLevel (14);
 		}else if(thirdChild.name=="CAR14" && PlayerPrefs.GetInt("LevNo")>14)
 		{
 			LoadingScreen46.show();
-			Application.LoadLevel (16);
+			Application.LoadLevel (15);
 		}else if(thirdChild.name=="CAR15" && PlayerPrefs.GetInt("LevNo")>15)
 		{
 			LoadingScreen46.show();
-			Application.LoadLevel (17);
+			Application.LoadLevel (16);
 		}
 
 	}

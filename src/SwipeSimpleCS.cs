@@ -94,8 +94,8 @@ public class SwipeSimpleCS : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// CARRED, CARBLUE and CARYELLOW set bikeType to 1, 2 and 3 and all load scene 2. Because those
-	/// three checks come first, the "BScore" branches below them are never reached.
+	/// CARRED, CARBLUE and CARYELLOW set bikeType to 1, 2 and 3 and load scene 2; CARBLUE needs a
+	/// "BScore" of 200 and CARYELLOW 500, and below that shows its help text instead.
 	/// </summary>
 	public void LoadGame()
 	{
@@ -105,12 +105,12 @@ public class SwipeSimpleCS : MonoBehaviour {
 			LoadingScreen46.show();
 			bikeType = 1;
 			Application.LoadLevel (2);
-		}else if(thirdChild.name=="CARBLUE")
+		}else if(thirdChild.name=="CARBLUE" && PlayerPrefs.GetFloat("BScore")>=200)
 		{
 			LoadingScreen46.show();
 			bikeType = 2;
 			Application.LoadLevel (2);
-		}else if(thirdChild.name=="CARYELLOW")
+		}else if(thirdChild.name=="CARYELLOW" && PlayerPrefs.GetFloat("BScore")>=500)
 		{
 			LoadingScreen46.show();
 			bikeType = 3;

@@ -157,82 +157,82 @@ public class menuSr : MonoBehaviour
 										Application.LoadLevel (11); 
 								} else if (gameObject.name == "CAR11" && PlayerPrefs.GetInt ("LevNo") > 11) {
 										LoadingScreen46.show (); 
-										Application.LoadLevel (13); 
+										Application.LoadLevel (12); 
 								} else if (gameObject.name == "CAR12" && PlayerPrefs.GetInt ("LevNo") > 12) {
 										LoadingScreen46.show (); 
-										Application.LoadLevel (14); 
+										Application.LoadLevel (13); 
 								} else if (gameObject.name == "CAR13" && PlayerPrefs.GetInt ("LevNo") > 13) {
 										LoadingScreen46.show (); 
-										Application.LoadLevel (15); 
+										Application.LoadLevel (14); 
 								} else if (gameObject.name == "CAR14" && PlayerPrefs.GetInt ("LevNo") > 14) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (16); 
+										Application.LoadLevel (15); 
 								} else if (gameObject.name == "CAR15" && PlayerPrefs.GetInt ("LevNo") > 15) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (17); 
+										Application.LoadLevel (16); 
 								} else if (gameObject.name == "CAR16" && PlayerPrefs.GetInt ("LevNo") > 16) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (18); 
+										Application.LoadLevel (17); 
 
 								} else if (gameObject.name == "CAR17" && PlayerPrefs.GetInt ("LevNo") > 17) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (19); 
+										Application.LoadLevel (18); 
 								} else if (gameObject.name == "CAR18" && PlayerPrefs.GetInt ("LevNo") > 18) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (20); 
+										Application.LoadLevel (19); 
 								} else if (gameObject.name == "CAR19" && PlayerPrefs.GetInt ("LevNo") > 19) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (21); 
+										Application.LoadLevel (20); 
 								} else if (gameObject.name == "CAR20" && PlayerPrefs.GetInt ("LevNo") > 20) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (22); 
+										Application.LoadLevel (21); 
 								} else if (gameObject.name == "CAR21" && PlayerPrefs.GetInt ("LevNo") > 21) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (23); 
+										Application.LoadLevel (22); 
 								} else if (gameObject.name == "CAR22" && PlayerPrefs.GetInt ("LevNo") > 22) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (24); 
+										Application.LoadLevel (23); 
 								} else if (gameObject.name == "CAR23" && PlayerPrefs.GetInt ("LevNo") > 23) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (25); 
+										Application.LoadLevel (24); 
 								} else if (gameObject.name == "CAR24" && PlayerPrefs.GetInt ("LevNo") > 24) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (26); 
+										Application.LoadLevel (25); 
 								} else if (gameObject.name == "CAR25" && PlayerPrefs.GetInt ("LevNo") > 25) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (27); 
+										Application.LoadLevel (26); 
 								} else if (gameObject.name == "CAR26" && PlayerPrefs.GetInt ("LevNo") > 26) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (28); 
+										Application.LoadLevel (27); 
 								} else if (gameObject.name == "CAR27" && PlayerPrefs.GetInt ("LevNo") > 27) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (29); 
+										Application.LoadLevel (28); 
 								} else if (gameObject.name == "CAR28" && PlayerPrefs.GetInt ("LevNo") > 28) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (30); 
+										Application.LoadLevel (29); 
 								} else if (gameObject.name == "CAR29" && PlayerPrefs.GetInt ("LevNo") > 29) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (31); 
+										Application.LoadLevel (30); 
 								} else if (gameObject.name == "CAR30" && PlayerPrefs.GetInt ("LevNo") > 30) {
 										LoadingScreen46.show (); 
 										
-										Application.LoadLevel (32); 
+										Application.LoadLevel (31); 
 								} 
 					
 						}

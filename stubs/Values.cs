@@ -84,6 +84,10 @@ namespace UnityEngine
         {
             return Math.Abs(f);
         }
+        public static int Max(int a, int b)
+        {
+            return Math.Max(a, b);
+        }
     }
 
     public static class Time

@@ -48,11 +48,17 @@ public class MenuTests : Scene
         {
             bikes[i].animObj1 = bikes[(i + 1) % 3].gameObject;
             bikes[i].animObj2 = bikes[(i + 2) % 3].gameObject;
+            bikes[i].helptext1 = new GameObject("HelpBlue");
+            bikes[i].helptext2 = new GameObject("HelpYellow");
         }
         GameObject loadingScreen = new GameObject("LoadingScreen");
         loadingScreen.AddComponent<LoadingScreen46>();
         Host.Frame();
+        PlayerPrefs.SetFloat("BScore", 300);
+        bikes[2].leftMove();
+        Assert.True(bikes[2].helptext2.activeSelf);
         Assert.False(loadingScreen.activeSelf);
+        Assert.Equal(3, Application.loadedLevel);
 
         bikes[0].GetComponent<Animator>().runtimeAnimatorController = Resources.Load("Button2") as RuntimeAnimatorController;
         bikes[0].leftMove();
@@ -102,6 +108,13 @@ public class MenuTests : Scene
         Assert.Equal(new[] { "Button5", "Button4", "Button3" }, bikes.Select(ControllerOf));
         Assert.All(bikes, bike => Assert.True(bike.GetComponent<Animator>().enabled));
 
+        swipe.helptext1 = new GameObject("HelpBlue");
+        swipe.helptext2 = new GameObject("HelpYellow");
+        swipe.helptext2.SetActive(false);
+        swipe.LoadGame();
+        Assert.True(swipe.helptext2.activeSelf);
+        Assert.Equal(3, Application.loadedLevel);
+        PlayerPrefs.SetFloat("BScore", 500);
         swipe.LoadGame();
         Assert.Equal(3, SwipeSimpleCS.bikeType);
         Assert.Equal(2, Application.loadedLevel);
@@ -125,9 +138,10 @@ public class MenuTests : Scene
         PlayerPrefs.SetInt("LevNo", 10);
         picker.LoadGame();
         Assert.Equal(3, Application.loadedLevel);
-        PlayerPrefs.SetInt("LevNo", 11);
+        items[9].name = "CAR12";
+        PlayerPrefs.SetInt("LevNo", 13);
         picker.LoadGame();
-        Assert.Equal(11, Application.loadedLevel);
+        Assert.Equal(13, Application.loadedLevel);
     }
 
     [Fact]
@@ -191,6 +205,10 @@ public class MenuTests : Scene
         PlayerPrefs.SetInt("LevNo", 5);
         front.LoadScene();
         Assert.Equal(5, Application.loadedLevel);
+        front.name = "CAR11";
+        PlayerPrefs.SetInt("LevNo", 12);
+        front.LoadScene();
+        Assert.Equal(12, Application.loadedLevel);
 
         front.onAnimComp();
         Assert.Equal(0, front.transform.GetSiblingIndex());

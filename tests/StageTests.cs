@@ -38,9 +38,13 @@ public class StageTests : Scene
         levelComplete.SetActive(false);
         GameObject target = new GameObject("Target");
         target.AddComponent<TargetSr>();
-        Add<Destination>("Destination").levComObj = levelComplete;
+        Destination destination = Add<Destination>("Destination");
+        destination.levComObj = levelComplete;
         ChangeLeveCars.isChangeUI = true;
         Host.Frame();
+        destination.gameObject.SendMessage("OnTriggerEnter", Add<Collider>("Car"));
+        Assert.False(levelComplete.activeSelf);
+        Assert.Equal(0, PlayerPrefs.GetInt("LevNo"));
 
         target.SendMessage("OnTriggerEnter", Add<Collider>("Player"));
         Host.Run(3.1f);
@@ -50,6 +54,29 @@ public class StageTests : Scene
         Assert.True(AudioListener.pause);
         Assert.Equal(6, PlayerPrefs.GetInt("LevNo"));
         Assert.False(ChangeLeveCars.isChangeUI);
+    }
+
+    [Fact]
+    public void FinishingAnEarlierStageKeepsTheLaterProgress()
+    {
+        Application.LoadLevel(5);
+        PlayerPrefs.SetInt("LevNo", 9);
+        Add<TargetSr>("Target");
+        GameObject levelComplete = new GameObject("LevelComplete");
+        levelComplete.SetActive(false);
+        Destination destination = Add<Destination>("Destination");
+        destination.levComObj = levelComplete;
+        Collider player = Add<Collider>("Wheel");
+        player.transform.SetParent(new GameObject("Player").transform);
+        Host.Frame();
+
+        destination.gameObject.SendMessage("OnTriggerEnter", player);
+        Assert.True(levelComplete.activeSelf);
+        Assert.Equal(9, PlayerPrefs.GetInt("LevNo"));
+        levelComplete.SetActive(false);
+        Host.Run(3.3f);
+        Assert.True(levelComplete.activeSelf);
+        Assert.Equal(9, PlayerPrefs.GetInt("LevNo"));
     }
 
     [Fact]
@@ -178,6 +205,11 @@ public class StageTests : Scene
         Host.Frame();
         Assert.False(all.vehicle1[0].activeSelf);
         Assert.True(all.vehicle1[1].activeSelf);
+
+        all.vehicle1[1].transform.position = new Vector3(45, -1, 760);
+        Host.Frame();
+        Assert.False(all.vehicle1[1].activeSelf);
+        Assert.True(all.vehicle1[2].activeSelf);
     }
 
     [Fact]
