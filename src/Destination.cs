@@ -37,21 +37,21 @@ public class Destination : MonoBehaviour
 		void OnTriggerEnter (Collider other)
 		{
 		print("in kenamatic state");		
-				if (!BlastSr.isLevelFailed && other.gameObject.transform.parent != null) {
+				if (!BlastSr.isLevelFailed) {
 						
 						// Only colliders that have a parent set the complete flag, show the
 						// screen and save.
 						if (other.gameObject.transform.parent != null) {
 								isLevelComplete = true;
-						}
 			
-						if (levComObj != null && !levComObj.activeSelf) {
-								levComObj.SetActive (true);
+								if (levComObj != null && !levComObj.activeSelf) {
+										levComObj.SetActive (true);
 
-						} 
+								} 
 			
-						PlayerPrefs.SetInt ("LevNo", Mathf.Max (PlayerPrefs.GetInt ("LevNo"), Application.loadedLevel + 1));
-						ChangeLeveCars.isChangeUI = false;
+								PlayerPrefs.SetInt ("LevNo", Mathf.Max (PlayerPrefs.GetInt ("LevNo"), Application.loadedLevel + 1));
+								ChangeLeveCars.isChangeUI = false;
+						}
 				}		
 		}
 }
