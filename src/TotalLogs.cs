@@ -20,6 +20,6 @@ public class TotalLogs : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        logs1.text = string.Empty + currentlog + " left";
+        logs1.text = currentlog + " left";
     }
 }
