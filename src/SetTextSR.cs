@@ -7,19 +7,19 @@ using UnityEngine.UI;
 
 public class SetTextSR : MonoBehaviour
 {
-    Text setTextST;
+    Text stageText;
 
     // Use this for initialization
     void Start()
     {
-        setTextST = gameObject.GetComponent<Text>();
+        stageText = gameObject.GetComponent<Text>();
         if (gameObject.name == "Levcompt")
         {
-            setTextST.text = "Stage " + (Application.loadedLevel +1 ) + " Completed";
+            stageText.text = "Stage " + (Application.loadedLevel +1 ) + " Completed";
         }
         else
         {
-            setTextST.text = "Stage " + (Application.loadedLevel + 1);
+            stageText.text = "Stage " + (Application.loadedLevel + 1);
         }
     }
     // Update is called once per frame

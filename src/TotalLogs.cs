@@ -10,16 +10,16 @@ public class TotalLogs : MonoBehaviour
     public int totallogs = 0;
     public static int currentlog = 0;
 
-    Text logs1;
+    Text logsText;
     // Use this for initialization
     void Start()
     {
-        logs1 = gameObject.GetComponent<Text>();
+        logsText = gameObject.GetComponent<Text>();
     }
 
     // Update is called once per frame
     void Update()
     {
-        logs1.text = currentlog + " left";
+        logsText.text = currentlog + " left";
     }
 }
