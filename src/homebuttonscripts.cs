@@ -60,12 +60,12 @@ public class homebuttonscripts : MonoBehaviour
             isHomepage = false;
         }
     }
-    public void LoadLevel(string index)
+    public void LoadLevel(string sceneName)
     {
         // A scene load does not reset Time.timeScale, so a paused game would stay paused without
         // this line.
         Time.timeScale = 1;
-        Application.LoadLevel(index);
+        Application.LoadLevel(sceneName);
     }
     public void BackButton()
     {
